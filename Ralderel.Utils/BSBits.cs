@@ -13,15 +13,13 @@ namespace Ralderel.Utils
         {
             if (len > 32) return;
 
-            uint val;
             int i;
             int bsIndex = index / 8;
             int bsSft = index % 8;
 
-            val = src;
             for (i = 0; i < len; i++)
             {
-                dst[bsIndex] = (byte)((dst[bsIndex] & (byte)(~(1 << bsSft))) | (byte)((val >> i & 1) << bsSft));
+                dst[bsIndex] = (byte)((dst[bsIndex] & ~(1 << bsSft)) | (byte)((src >> i & 1) << bsSft));
                 bsSft++;
                 if (bsSft == 8)
                 {
