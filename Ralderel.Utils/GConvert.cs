@@ -30,10 +30,10 @@ namespace Ralderel.Utils
 
             StringBuilder strb = new StringBuilder();
 
-            byte temp = 0x01;
+            byte mask = 0x01;
             for (int i = 0; i < bitCount; i++)
             {
-                byte nowbit = (byte)(number & temp);
+                byte nowbit = (byte)(number & mask);
                 strb.Insert(0, nowbit.ToString());
                 number = (byte)(number >> 1);
             }
